@@ -1,0 +1,110 @@
+using System;
+using System.Text;
+
+namespace BelraVio
+{
+    /// <summary>
+    /// Builds a parenthesised list of clauses joined by OR; empty clauses and empty field names are
+    /// skipped, so an empty builder yields "".
+    /// </summary>
+    public class SqlOr
+    {
+        protected StringBuilder _strSQL = new StringBuilder();
+
+        public string SQL
+        {
+            get
+            {
+                if (_strSQL.Length == 0)
+                    return "";
+                else
+                    return string.Format("({0})", _strSQL);
+            }
+        }
+
+        public void Append(string Clause)
+        {
+            if (Clause.Length == 0) return;
+            AddOr();
+            // The clause is passed as a format string, so literal braces in it must be doubled or
+            // AppendFormat throws.
+            _strSQL.AppendFormat(Clause);
+        }
+
+        public void AppendClauses(params string[] Clauses)
+        {
+            if (Clauses.Length == 0) return;
+
+            foreach(string csql in Clauses)
+            {
+                if (csql.Length > 0)
+                {
+                    AddOr();
+                    _strSQL.AppendFormat(csql);
+                }
+            }
+        }
+
+        public void AppendFieldString(string Field, string Value)
+        {
+            if (Field.Length == 0) return;
+            AddOr();
+            string safeValue = Value == null ? null : Value.Replace("'", "''");
+            _strSQL.AppendFormat("{0} = '{1}'", Field, safeValue);
+        }
+
+        /// <summary>
+        /// The value is written unquoted and unescaped, so it must already be a numeric literal.
+        /// </summary>
+        public void AppendFieldNum(string Field, string Value)
+        {
+            if (Field.Length == 0) return;
+            AddOr();
+            _strSQL.AppendFormat("{0} = {1}", Field, Value);
+        }
+
+        public void AppendFieldNum(string Field, int Value)
+        {
+            AppendFieldNum(Field, Value.ToString());
+        }
+
+        public void AppendFieldNum(string Field, float Value)
+        {
+            // Value.ToString() uses the current culture, so a comma decimal separator would
+            // produce invalid SQL.
+            AppendFieldNum(Field, Value.ToString());
+        }
+        
+        public void AppendFieldNum(string Field, double Value)
+        {
+            AppendFieldNum(Field, Value.ToString());
+        }
+
+        /// <summary>
+        /// The separator is added only between clauses, never before the first one.
+        /// </summary>
+        protected virtual void AddOr()
+        {
+            if (_strSQL.Length > 0) _strSQL.Append(" OR ");
+        }
+
+        public string ToString()
+        {
+            if (_strSQL.Length == 0)
+                return "";
+            else
+                return string.Format("({0})", _strSQL);
+        }
+    }
+
+    /// <summary>
+    /// Same builder with AND as the separator, e.g. "(A = 1 AND B = 'x')".
+    /// </summary>
+    public class SqlAnd : SqlOr
+    {
+        protected override void AddOr()
+        {
+            if (_strSQL.Length > 0) _strSQL.Append(" AND ");
+        }
+    }
+}

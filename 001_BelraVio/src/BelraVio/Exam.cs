@@ -63,7 +63,7 @@ namespace BelraVio
             HTML.WriteLine("<form>");
             HTML.ListOrdered();
 
-            ICC.UI.Misc.CompressedImage CompressedTemp = new ICC.UI.Misc.CompressedImage();
+            SYTAREX.UI.Misc.CompressedImage CompressedTemp = new SYTAREX.UI.Misc.CompressedImage();
             string SubFolder = string.Format("{0}BelraVio", Path.GetTempPath());
             if (!System.IO.Directory.Exists(SubFolder))
                 System.IO.Directory.CreateDirectory(SubFolder);
@@ -76,7 +76,7 @@ namespace BelraVio
                 // by UUID, not by this number.
                 QuestionNum++;
                 HTML.WriteLineBreak(string.Format("<b>{0}</b>",
-                    HTML.HTMLEncodeSpecialChars(ICC.Services.SafeDataCaster.ToString(currentRow["Question"], ""))));
+                    HTML.HTMLEncodeSpecialChars(talreRen.SafeDataCaster.ToString(currentRow["Question"]))));
 
                 if (currentRow["Bitmap"] != System.DBNull.Value)
                 {
@@ -91,21 +91,21 @@ namespace BelraVio
                     HTML.WriteLineBreak("");
                 }
 
-                AddAnswer(HTML, ICC.Services.SafeDataCaster.ToString(currentRow["UUID"], ""),
+                AddAnswer(HTML, talreRen.SafeDataCaster.ToString(currentRow["UUID"]),
                     QuestionNum, AnswerA,
-                    ICC.Services.SafeDataCaster.ToString(currentRow["AnswerA"], ""));
+                    talreRen.SafeDataCaster.ToString(currentRow["AnswerA"]));
 
-                AddAnswer(HTML, ICC.Services.SafeDataCaster.ToString(currentRow["UUID"], ""),
+                AddAnswer(HTML, talreRen.SafeDataCaster.ToString(currentRow["UUID"]),
                     QuestionNum, AnswerB,
-                    ICC.Services.SafeDataCaster.ToString(currentRow["AnswerB"], ""));
+                    talreRen.SafeDataCaster.ToString(currentRow["AnswerB"]));
 
-                AddAnswer(HTML, ICC.Services.SafeDataCaster.ToString(currentRow["UUID"], ""),
+                AddAnswer(HTML, talreRen.SafeDataCaster.ToString(currentRow["UUID"]),
                     QuestionNum, AnswerC,
-                    ICC.Services.SafeDataCaster.ToString(currentRow["AnswerC"], ""));
+                    talreRen.SafeDataCaster.ToString(currentRow["AnswerC"]));
 
-                AddAnswer(HTML, ICC.Services.SafeDataCaster.ToString(currentRow["UUID"], ""),
+                AddAnswer(HTML, talreRen.SafeDataCaster.ToString(currentRow["UUID"]),
                     QuestionNum, AnswerD,
-                    ICC.Services.SafeDataCaster.ToString(currentRow["AnswerD"], ""));
+                    talreRen.SafeDataCaster.ToString(currentRow["AnswerD"]));
                 HTML.WriteLineBreak("");
 
                 HTML.ListItem_();
@@ -188,25 +188,25 @@ namespace BelraVio
             foreach (System.Data.DataRowView currentRow in QuestionsView)
             {
                 // Get the correct answer of the current question.
-                CorrectAnswer = ICC.Services.SafeDataCaster.ToString(currentRow["CorrectAnswer"], "");
+                CorrectAnswer = talreRen.SafeDataCaster.ToString(currentRow["CorrectAnswer"]);
                 // Get the guessed answer of the current question.
                 ChosenAnswer = SelectedAnswer(
-                    ICC.Services.SafeDataCaster.ToString(currentRow["UUID"], ""));
+                    talreRen.SafeDataCaster.ToString(currentRow["UUID"]));
                 // If possible, get the text from the correct name given to index the row. 
                 CorrectAnswerText = htmlGrade.HTMLEncodeSpecialChars(
-                    ICC.Services.SafeDataCaster.ToString(currentRow[string.Format("Answer{0}", CorrectAnswer)], ""));
+                    talreRen.SafeDataCaster.ToString(currentRow[string.Format("Answer{0}", CorrectAnswer)]));
                 // If possible, get the text from the guessed name given to index the row. 
                 SelectedAnswerText = "";
                 // This lookup is skipped when nothing was picked, because "Answer" with no letter
                 // is not a column to index.
                 if (ChosenAnswer.Length > 0)
                     SelectedAnswerText = htmlGrade.HTMLEncodeSpecialChars(
-                        ICC.Services.SafeDataCaster.ToString(currentRow[string.Format("Answer{0}", ChosenAnswer)], ""));
+                        talreRen.SafeDataCaster.ToString(currentRow[string.Format("Answer{0}", ChosenAnswer)]));
                 
                 htmlGrade.ListItem();
                 QuestionNum++;
                 htmlGrade.WriteLineBreak(string.Format("<b>{0}</b>", 
-                    htmlGrade.HTMLEncodeSpecialChars(ICC.Services.SafeDataCaster.ToString(currentRow["Question"], ""))));
+                    htmlGrade.HTMLEncodeSpecialChars(talreRen.SafeDataCaster.ToString(currentRow["Question"]))));
 
                 // A match counts as correct. Otherwise an empty pick counts as missed, and any
                 // other pick shows the right answer in green and the wrong pick in red.

@@ -269,14 +269,12 @@ namespace BelraVio
 
 		public void QuickSelectQuestions()
 		{
-			// Disable toolbar buttons, so they can't double open
-			Program.MainWindow.ToolbarDisable();
-
-
 			// deny quick select if there are no questions to select
 			if (this.lstQuestions.lstQuestions.Items.Count == 0)
 				return;
 
+			// Disable toolbar buttons, so they can't double open
+			Program.MainWindow.ToolbarDisable();
 
 			using (frmQuickSelect dialog = new frmQuickSelect())
 			{

@@ -1,0 +1,5 @@
+namespace BelraVio
+{
+    public delegate void NumRowsChangedHandler(int Rows);
+    public delegate void CheckChangeCountHandler(int iCheck);
+}

@@ -52,6 +52,7 @@ namespace BelraVio.TestEditor
             this.filter.TabIndex = 0;
             this.filter.XML = "<FilterBuilderCriteria />";
             this.filter.FilterHightChanged += new SimpleEventHandler(this.filter_FilterItemCountChanged);
+            this.filter.EnterPressed += new SimpleEventHandler(this.filter_EnterPressed);
             // 
             // lstQuestions
             // 

@@ -181,9 +181,6 @@ namespace BelraVio
 
             // Add user questions to master list
             DataLayer.InitializeDataEngine();
-            // Must run after CopyMasterQuestions and InitializeDataEngine, because it inserts into
-            // the freshly copied joined database.
-            MergeUserQuestions();
             // Create user questions file if it does not exist
             string dataPath = ApplicationDataPath;
             // Check for directory existence
@@ -225,6 +222,9 @@ namespace BelraVio
                     sw.Close();
                 }
             }
+            // Must run after CopyMasterQuestions and InitializeDataEngine, because it inserts into
+            // the freshly copied joined database.
+            MergeUserQuestions();
         }
 
         private static void CopyMasterQuestions()
@@ -283,7 +283,7 @@ namespace BelraVio
                     DataTable tableOut = null;                   
                     // If the conversion fails, the error has already been shown, and nothing is
                     // merged.
-                    if (!ConvertBitmapFormat(userQuestions, ref tableOut)) return;
+                    if (!ConvertBitmapFormat(userQuestions, out tableOut)) return;
                     userQuestions = tableOut;
                 }
 
@@ -301,9 +301,10 @@ namespace BelraVio
         }
 
         // Converts bitmap from base64 text to byte array for db storage
-        public static bool ConvertBitmapFormat(DataTable source, ref DataTable target)
+        public static bool ConvertBitmapFormat(DataTable source, out DataTable target)
         {
             bool result = false;
+            target = null;
 
             try
             {

@@ -6,6 +6,7 @@ using System.Data.SqlClient;
 using System.Windows.Forms;
 using System.ComponentModel;
 using System.ComponentModel.Design;
+using SYTAREX.Interfaces;
 
 namespace talreRen
 {

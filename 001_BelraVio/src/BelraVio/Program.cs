@@ -283,7 +283,7 @@ namespace BelraVio
                     DataTable tableOut = null;                   
                     // If the conversion fails, the error has already been shown, and nothing is
                     // merged.
-                    if (!ConvertBitmapFormat(userQuestions, out tableOut)) return;
+                    if (!ConvertBitmapFormat(userQuestions, ref tableOut)) return;
                     userQuestions = tableOut;
                 }
 
@@ -301,10 +301,9 @@ namespace BelraVio
         }
 
         // Converts bitmap from base64 text to byte array for db storage
-        public static bool ConvertBitmapFormat(DataTable source, out DataTable target)
+        public static bool ConvertBitmapFormat(DataTable source, ref DataTable target)
         {
             bool result = false;
-            target = null;
 
             try
             {
@@ -419,7 +418,7 @@ namespace BelraVio
         {            
             MainWindow.Status("Loading questions...");
             RefreshQuestionList();
-            Program.QuestionTypes = DataLayer.GetQuestionTypes();            
+            Program.QuestionTypes.AddRange(DataLayer.GetQuestionTypes());            
         }
 
         public static void SetUserQuestions(DataTable table)

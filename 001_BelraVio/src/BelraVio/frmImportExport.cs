@@ -100,7 +100,7 @@ public class frmImportExport : Form
          if (importTable.Columns["Bitmap"].DataType == Type.GetType("System.String"))
          {
             DataTable convertTable = null;
-            if (!Program.ConvertBitmapFormat(importTable, out convertTable))
+            if (!Program.ConvertBitmapFormat(importTable, ref convertTable))
                return false;
 
             importTable = convertTable;

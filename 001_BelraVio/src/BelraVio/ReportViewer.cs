@@ -98,6 +98,28 @@ namespace BelraVio
 
 
     }
+    private void CopyToClipboard(Telerik.Reporting.Report report)
+    {
+      // The page on show goes onto the clipboard as a picture.
+      Clipboard.SetImage(Telerik.Reporting.Processing.ReportProcessor.RenderPage(report, Viewer.CurrentPage));
+    }
+    private void cmdPagePDF_Click(object sender, EventArgs e)
+    {
+      if (dlgExportPDF.ShowDialog() != DialogResult.OK) return;
+
+      try
+      {
+        Application.UseWaitCursor = true;
+        Application.DoEvents();
+
+        // The pages already laid out are written, so the question numbers stay as shown.
+        Telerik.Reporting.Processing.ReportProcessor.RenderPdf(Viewer.Report, dlgExportPDF.FileName);
+      }
+      finally
+      {
+        Application.UseWaitCursor = false;
+      }
+    }
     private void cmdPagePrint_Click(object sender, EventArgs e)
     {
 

@@ -769,6 +769,8 @@ namespace BelraVio
             // The instructor line is set only when an instructor name is given.
             if (Program.TestInfo.Instructor.Length > 0)
                 reportQuestions.txtInstructor.Value = string.Format("Instructor: {0}", Program.TestInfo.Instructor);
+            else
+                reportQuestions.txtInstructor.Value = "";
             // Only questions checked in the builder go into the printed test.
             DataTable dt = DataLayer.SelectCheckedQuestions();
             DataView dv = new DataView(dt);

@@ -255,7 +255,7 @@ namespace BelraVio
         {
             // The question list is refreshed first so the builder works on current data.
             Program.RefreshQuestionList();
-            builder.OpenQuestionSet();
+            UpdateFormCaption(builder.OpenQuestionSet());
         }
 
         /// <summary>
@@ -264,7 +264,7 @@ namespace BelraVio
         private void mnuFileSaveQuestionSet_Click(object sender, EventArgs e)
         {
             Program.RefreshQuestionList();
-            builder.SaveQuestionSet();
+            UpdateFormCaption(builder.SaveQuestionSet());
         }
 
         /// <summary>

@@ -38,7 +38,12 @@ namespace Tests
                 Program.MainWindow.InitConnection();
                 Program.MainWindow.ActivateDefaultTool();
                 Program.MainWindow.Status();
+                // As Program.Main, the tests go on behind the licence check: it runs once and its
+                // notice is closed.
+                Dialogs.Answer(() => Program.MainWindow.timerHASPCheck_Tick(null, null), Dialogs.Result(DialogResult.OK));
             }
+            // The check's timer is stopped, so that its notice cannot take a test's answers.
+            Field<Timer>(Program.MainWindow, "timerHASPCheck").Enabled = false;
             return Program.MainWindow;
         }
 

@@ -45,7 +45,7 @@ namespace ICC.UI.Graphite
         public FilterBuilder()
         {
             cmdAdd.Text = "Add Criteria";
-            cmdAdd.Size = new Size(100, 22);
+            cmdAdd.Size = new Size(100, 23);
             cmdAdd.Click += delegate { mnuFields.Show(cmdAdd, 0, cmdAdd.Height); };
             Controls.Add(cmdAdd);
         }
@@ -150,7 +150,7 @@ namespace ICC.UI.Graphite
 
             Button cmdRemove = new Button();
             cmdRemove.Text = "X";
-            cmdRemove.SetBounds(4, 2, 22, 22);
+            cmdRemove.SetBounds(4, 2, 22, 23);
             cmdRemove.Click += delegate { criteria.Remove(c); c.Dispose(); Arrange(true); };
 
             Label lblField = new Label();

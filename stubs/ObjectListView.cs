@@ -144,6 +144,9 @@ namespace BrightIdeasSoftware
             }
             Recolour();
             EndUpdate();
+            // Clearing the items drops their selection without an event; rows not listed again are a change.
+            if (SelectedItems.Count != selected.Count)
+                OnSelectedIndexChanged(EventArgs.Empty);
         }
 
         private ListViewItem Fill(ListViewItem item, DataRowView rv)

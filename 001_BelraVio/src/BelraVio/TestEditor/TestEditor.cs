@@ -128,7 +128,11 @@ namespace BelraVio.TestEditor
 
         private void filter_EnterPressed(object sender)
         {
-            Requery();
+            // In the editor Enter refreshes as its Refresh does, keeping the user/master split.
+            if (this.Parent is TestEditor)
+                (this.Parent as TestEditor).RefreshList();
+            else
+                Requery();
         }
 
         private void lstQuestions_ItemChecked(object sender, ItemCheckedEventArgs e)

@@ -75,6 +75,7 @@ namespace Tests
 
             App.Invoke(main, "cmdShowQuestions_Click", null, EventArgs.Empty);
             List<Section> sheet = Show(main, "cmdShowTestQuestions_Click");
+            App.Invoke(main, "cmdShowBuilder_Click", null, EventArgs.Empty);
 
             Assert.Equal(new[] { "1. Sky", "2. Shape", "3. Planet" }, Details(sheet).Select(d => Value(d, "txtQuestionNum") + " " + Value(d, "txtQuestion")));
             Assert.Equal(new[] { false, true, false }, Details(sheet).Select(d => ((Telerik.Reporting.Processing.PictureBox)d.ChildElements["picture"]).Image != null));

@@ -383,6 +383,8 @@ namespace BelraVio
         /// </summary>
         private void ResetToolbarMode()
         {
+            // The question in edit is stored before the view changes, so the other views show it.
+            editor.FlushEdits();
             // Exactly one mode button should be checked after a switch. Each switch clears all of
             // them first, then checks its own.
             cmdShowEditor.Checked = false;

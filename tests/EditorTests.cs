@@ -14,15 +14,10 @@ namespace Tests
         public void Dispose()
         {
             App.Invoke(List(Program.MainWindow), "QuestionList_Load", null, EventArgs.Empty);
-            App.Invoke(Program.MainWindow, "cmdShowBuilder_Click", null, EventArgs.Empty);
+            Click(Program.MainWindow, "cmdShowBuilder_Click");
         }
 
-        static frmMain Open(string mode = "cmdShowEditor_Click")
-        {
-            frmMain main = App.Fresh();
-            App.Invoke(main, mode, null, EventArgs.Empty);
-            return main;
-        }
+        static void Click(frmMain main, string handler) { App.Invoke(main, handler, null, EventArgs.Empty); }
 
         static TestEditor Editor(frmMain main) { return App.Field<TestEditor>(main, "editor"); }
 
@@ -55,10 +50,10 @@ namespace Tests
         [InlineData("cmdEditMasterQuestionList_Click", false)]
         public void AddStoresANewQuestionAndSelectsIt(string mode, bool isUser)
         {
-            frmMain main = Open(mode);
+            frmMain main = App.Fresh();
             App.AddQuestion(isUser, "first");
-            App.Invoke(main, mode, null, EventArgs.Empty);
-            App.Invoke(main, "cmdAdd_Click", null, EventArgs.Empty);
+            Click(main, mode);
+            Click(main, "cmdAdd_Click");
 
             DataRow added = DataLayer.SelectQuestions("ID = 2").Rows.Cast<DataRow>().Single();
             Assert.Equal(isUser, Convert.ToBoolean(added["IsUser"]));
@@ -69,10 +64,10 @@ namespace Tests
         [Fact]
         public void EditIsStoredWhenAnotherQuestionIsSelected()
         {
-            frmMain main = Open();
+            frmMain main = App.Fresh();
             DataRow first = App.AddQuestion(true, "first");
             DataRow second = App.AddQuestion(true, "second");
-            App.Invoke(main, "cmdShowEditor_Click", null, EventArgs.Empty);
+            Click(main, "cmdShowEditor_Click");
 
             Select(main, first);
             Assert.Equal("first", EditorField<TextBox>(main, "txtQuestion").Text);
@@ -95,13 +90,14 @@ namespace Tests
         [Fact]
         public void ChangingTheViewStoresTheEditAndEmptiesTheEditor()
         {
-            frmMain main = Open();
+            frmMain main = App.Fresh();
             DataRow first = App.AddQuestion(true, "first");
-            App.Invoke(main, "cmdShowEditor_Click", null, EventArgs.Empty);
+            Click(main, "cmdShowEditor_Click");
             Select(main, first);
             EditorField<TextBox>(main, "txtQuestion").Text = "changed";
 
-            App.Invoke(main, "cmdRefreshEditor_Click", null, EventArgs.Empty);
+            Click(main, "cmdShowBuilder_Click");
+            Click(main, "cmdShowEditor_Click");
             Application.DoEvents();
 
             Assert.Equal("changed", DataLayer.SelectQuestion(first["UUID"].ToString())["Question"]);
@@ -112,9 +108,9 @@ namespace Tests
         [Fact]
         public void ClosingAfterAnEditStoresItAndAsksToSave()
         {
-            frmMain main = Open();
+            frmMain main = App.Fresh();
             DataRow first = App.AddQuestion(true, "first");
-            App.Invoke(main, "cmdShowEditor_Click", null, EventArgs.Empty);
+            Click(main, "cmdShowEditor_Click");
             Select(main, first);
             EditorField<TextBox>(main, "txtSource").Text = "Book";
 
@@ -130,10 +126,10 @@ namespace Tests
         [Fact]
         public void DeleteKeyAsksThenRemovesTheSelectedQuestion()
         {
-            frmMain main = Open();
+            frmMain main = App.Fresh();
             DataRow first = App.AddQuestion(true, "first");
             App.AddQuestion(true, "second");
-            App.Invoke(main, "cmdShowEditor_Click", null, EventArgs.Empty);
+            Click(main, "cmdShowEditor_Click");
             Select(main, first);
 
             var seen = Dialogs.Answer(() => App.Invoke(List(main).lstQuestions, "OnKeyUp", new KeyEventArgs(Keys.Delete)),
@@ -149,12 +145,12 @@ namespace Tests
         [Fact]
         public void DeleteAnsweredNoKeepsTheQuestion()
         {
-            frmMain main = Open();
+            frmMain main = App.Fresh();
             DataRow first = App.AddQuestion(true, "first");
-            App.Invoke(main, "cmdShowEditor_Click", null, EventArgs.Empty);
+            Click(main, "cmdShowEditor_Click");
             Select(main, first);
 
-            Dialogs.Answer(() => App.Invoke(main, "cmdDelete_Click", null, EventArgs.Empty), Dialogs.Result(DialogResult.No));
+            Dialogs.Answer(() => Click(main, "cmdDelete_Click"), Dialogs.Result(DialogResult.No));
 
             Assert.Equal(new[] { "first" }, Listed(List(main)));
             Assert.NotNull(DataLayer.SelectQuestion(first["UUID"].ToString()));
@@ -163,8 +159,7 @@ namespace Tests
         [Fact]
         public void FilterWhereTakesEachFieldTypeAndSurvivesItsXml()
         {
-            QuestionList list = List(Open());
-            App.Invoke(list, "QuestionList_Load", null, EventArgs.Empty);
+            QuestionList list = List(App.Fresh());
             Assert.Equal("", list.filter.Where);
 
             list.filter.AddCriteria("IsUser");
@@ -186,14 +181,13 @@ namespace Tests
         [Fact]
         public void RefreshJoinsTheFilterWithTheUserMasterSplit()
         {
-            frmMain main = Open();
+            frmMain main = App.Fresh();
             App.AddQuestion(true, "user 1", 1);
             App.AddQuestion(true, "user 2", 2);
             App.AddQuestion(false, "master 2", 2);
             QuestionList list = List(main);
-            App.Invoke(list, "QuestionList_Load", null, EventArgs.Empty);
-
-            App.Invoke(main, "cmdRefreshEditor_Click", null, EventArgs.Empty);
+            Click(main, "cmdShowEditor_Click");
+            Click(main, "cmdRefreshEditor_Click");
             Assert.Equal(new[] { "user 1", "user 2" }, Listed(list));
 
             Control level = FilterValues(list)[1];
@@ -201,17 +195,17 @@ namespace Tests
             App.Invoke(level, "OnKeyDown", new KeyEventArgs(Keys.Enter));
             Assert.Equal(new[] { "user 2" }, Listed(list));
 
-            App.Invoke(main, "cmdEditMasterQuestionList_Click", null, EventArgs.Empty);
-            App.Invoke(main, "cmdRefreshEditor_Click", null, EventArgs.Empty);
+            Click(main, "cmdEditMasterQuestionList_Click");
+            Click(main, "cmdRefreshEditor_Click");
             Assert.Equal(new[] { "master 2" }, Listed(list));
         }
 
         [Fact]
         public void TickingAQuestionInTheBuilderWritesCheckedQuestions()
         {
-            frmMain main = Open("cmdShowBuilder_Click");
+            frmMain main = App.Fresh();
             DataRow first = App.AddQuestion(true, "first");
-            App.Invoke(main, "cmdShowBuilder_Click", null, EventArgs.Empty);
+            Click(main, "cmdShowBuilder_Click");
             ListViewItem item = App.Field<QuestionList>(App.Field<TestBuilder>(main, "builder"), "lstQuestions").lstQuestions.Items[0];
 
             item.Checked = true;

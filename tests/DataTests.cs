@@ -9,7 +9,8 @@ using Xunit;
 
 namespace Tests
 {
-    // Each test that writes UserQuestions.xml or the master database empties them again afterwards.
+    // Each test that writes UserQuestions.xml or the master database empties them again afterwards;
+    // a restart (InitDataFiles) leaves the status line at "Initializing..." until Status() is called, as Main does.
     public class DataTests : IDisposable
     {
         static readonly byte[] Picture = { 0x89, 0x50, 0x4E, 0x47, 1, 2, 3 };
@@ -20,6 +21,7 @@ namespace Tests
             File.Delete(file);
             App.Fresh();
             Program.SaveUserQuestions();
+            Program.MainWindow.Status();
         }
 
         // Answers OK to up to three windows, so that an error message more than expected fails the test

@@ -311,6 +311,7 @@ namespace BelraVio
         /// </summary>
         private void mnuFileSave_Click(object sender, EventArgs e)
         {
+            editor.FlushEdits();
             Program.SaveUserQuestions();
         }
 

@@ -168,6 +168,14 @@ namespace ICC.UI.Graphite
             {
                 ComboBox cbo = new ComboBox();
                 cbo.Items.AddRange(field.Values.ToArray());
+                // The list may be filled after the row is made: it is taken again as it drops down.
+                cbo.DropDown += delegate
+                {
+                    string text = cbo.Text;
+                    cbo.Items.Clear();
+                    cbo.Items.AddRange(field.Values.ToArray());
+                    cbo.Text = text;
+                };
                 c.Value = cbo;
             }
             else

@@ -156,7 +156,10 @@ namespace Tests
             frmMain main = App.Fresh();
             Program.SaveUserQuestions();
             App.AddQuestion(true, "Mine");
-            App.AddQuestion(false, "Master");
+            DataRow master = App.AddQuestion(false, "Master draft");
+            App.Invoke(main, "cmdEditMasterQuestionList_Click", null, EventArgs.Empty);
+            EditorTests.Select(main, master);
+            EditorTests.EditorField<TextBox>(main, "txtQuestion").Text = "Master";
             try
             {
                 var seen = Dialogs.Answer(() => App.Invoke(main, "cmdSaveMasterQuestions_Click", null, EventArgs.Empty),
@@ -169,18 +172,29 @@ namespace Tests
             }
             finally
             {
+                App.Invoke(main, "cmdShowBuilder_Click", null, EventArgs.Empty);
                 App.Fresh();
                 Ok(() => Program.SaveMasterQuestions());
             }
         }
 
-        // Exports Q1 and Q2, then changes Q2 in the file.
+        // Exports Q1 and Q2 through File > Export while Q2 is typed in the editor, then changes Q2 in the file.
         string ExportWithOneChange()
         {
-            App.Fresh();
+            frmMain main = App.Fresh();
             App.AddQuestion(true, "Q1");
-            string uuid = (string)App.AddQuestion(true, "Q2")["UUID"];
-            Assert.Equal(new[] { "The questions have been successfully exported." }, Ok(new frmImportExport(file).ExportUserQuestions));
+            DataRow q2 = App.AddQuestion(true, "Q2 draft");
+            App.Invoke(main, "cmdShowEditor_Click", null, EventArgs.Empty);
+            EditorTests.Select(main, q2);
+            EditorTests.EditorField<TextBox>(main, "txtQuestion").Text = "Q2";
+            var seen = Dialogs.Answer(() => App.Invoke(main, "mnuFileExport_Click", null, EventArgs.Empty), f =>
+            {
+                ReportTests.All(f).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
+                ReportTests.All(f).OfType<Button>().First(b => b.Text == "Save").PerformClick();
+            }, Dialogs.Result(DialogResult.OK));
+            App.Invoke(main, "cmdShowBuilder_Click", null, EventArgs.Empty);
+            Assert.Equal("The questions have been successfully exported.", seen.Last());
+            string uuid = (string)q2["UUID"];
             File.WriteAllText(file, File.ReadAllText(file).Replace(">Q2<", ">Q2 changed<"));
             return uuid;
         }

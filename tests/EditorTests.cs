@@ -28,13 +28,13 @@ namespace Tests
             return list.lstQuestions.Objects.Cast<DataRowView>().Select(r => r["Question"].ToString()).ToArray();
         }
 
-        static void Select(frmMain main, DataRow row)
+        internal static void Select(frmMain main, DataRow row)
         {
             List(main).SelectUUID(row["UUID"].ToString());
             Application.DoEvents();
         }
 
-        static T EditorField<T>(frmMain main, string name)
+        internal static T EditorField<T>(frmMain main, string name)
         {
             return App.Field<T>(App.Field<QuestionEditor>(Editor(main), "editor"), name);
         }
@@ -168,6 +168,11 @@ namespace Tests
             values[0].Text = "O'Brien";
             values[1].Text = "2";
             values[2].Text = "No";
+            // The Type row was made while the type list was empty; it offers the types once it is filled.
+            Program.QuestionTypes.Add("Physics");
+            App.Invoke(values[0], "OnDropDown", EventArgs.Empty);
+            Program.QuestionTypes.Remove("Physics");
+            Assert.Equal(new object[] { "Physics" }, ((ComboBox)values[0]).Items.Cast<object>());
             string where = "Type = 'O''Brien' AND Level = 2 AND IsUser = 0";
             Assert.Equal(where, list.filter.Where);
 

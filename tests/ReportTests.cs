@@ -42,7 +42,7 @@ namespace Tests
         }
 
         // Every control inside a window, to reach a file dialog's own Save button.
-        static IEnumerable<Control> All(Control control)
+        internal static IEnumerable<Control> All(Control control)
         {
             return control.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
         }

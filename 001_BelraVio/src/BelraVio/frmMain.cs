@@ -296,6 +296,7 @@ namespace BelraVio
         /// </summary>
         private void mnuFileExport_Click(object sender, EventArgs e)
         {
+            editor.FlushEdits();
             SaveFileDialog dlg = new SaveFileDialog();
             dlg.Title = "Export";
             dlg.Filter = "BelraVio User Questions|*.tmu";
@@ -428,6 +429,7 @@ namespace BelraVio
         /// </summary>
         private void cmdSaveMasterQuestions_Click(object sender, EventArgs e)
         {
+            editor.FlushEdits();
             string Message = "Do you want to save and overwrite the master questions database?";
             if (MessageBox.Show(Message,"Save", MessageBoxButtons.YesNo, 
                 MessageBoxIcon.Question) == DialogResult.Yes)

@@ -22,6 +22,14 @@ namespace Tests
             Assert.True(File.Exists(Program.UserQuestionsFileSpec));
         }
 
+        [Fact]
+        public void HelpContentsNamesTheCompiledHelpFileInTheProgramsFolder()
+        {
+            string name = App.Field<HelpProvider>(App.Start(), "helpProvider").HelpNamespace;
+            string file = Path.Combine(Path.GetDirectoryName(new System.Uri(typeof(Program).Assembly.CodeBase).LocalPath), name);
+            Assert.Equal("ITSF", new string(File.ReadAllText(file, System.Text.Encoding.ASCII).Take(4).ToArray()));
+        }
+
         [Theory]
         [InlineData("cmdShowBuilder_Click", "cmdEditInfo cmdRandomize cmdQuickSelect cmdOpenQuestionSet cmdSaveQuestionSet cmdRefeshBuilder cmdSelectAll cmdSelectNone cmdClearAll")]
         [InlineData("cmdShowEditor_Click", "cmdAdd cmdDelete cmdRefreshEditor")]

@@ -93,8 +93,20 @@ namespace Tests
             Filter(NoFilter);
             Assert.Equal("0", Count("lblQuestions"));
 
-            // Opened again from the Recent Question Sets menu, where saving put it first.
-            App.Field<ToolStripMenuItem>(main, "cmdFilesRecentFiles").DropDownItems[0].PerformClick();
+            // A copy opened through File > Open Question Set.
+            string copy = Path.Combine(folder, "b.tmq");
+            File.Copy(path, copy);
+            OpenFileDialog open = App.Field<OpenFileDialog>(builder, "dlgOpenQuestionSet");
+            Dialogs.Answer(() => App.Invoke(main, "mnuFileOpenQuestionSet_Click", null, EventArgs.Empty), f =>
+            {
+                DialogPart<ComboBox>(open, "fileNameComboBox").Text = copy;
+                DialogPart<Button>(open, "openSaveButton").PerformClick();
+            });
+            Assert.Equal("BelraVio - " + copy, main.Text);
+            Program.CheckedQuestions.Clear();
+
+            // The saved set opened again from the Recent Question Sets menu, second after the copy.
+            App.Field<ToolStripMenuItem>(main, "cmdFilesRecentFiles").DropDownItems[1].PerformClick();
             Assert.Equal(new[] { uuids[0], uuids[3], uuids[6] }, Program.CheckedQuestions.OrderBy(u => uuids.IndexOf(u)));
             Assert.Equal(3, list.lstQuestions.CheckedItems.Count);
             Assert.Equal("3", Count("lblQuestions"));
@@ -115,7 +127,10 @@ namespace Tests
             string path = Path.Combine(folder, "broken.tmq");
             File.WriteAllText(path, content);
 
-            Assert.Equal("", builder.OpenQuestionSet(path));
+            string opened = null;
+            List<string> seen = Dialogs.Answer(() => opened = builder.OpenQuestionSet(path), Dialogs.Result(DialogResult.OK));
+            Assert.Equal("", opened);
+            Assert.StartsWith("Unable to open question set.", seen.Single());
             Assert.Equal(new[] { uuids[1], uuids[2] }, Program.CheckedQuestions.OrderBy(u => uuids.IndexOf(u)));
             Assert.Equal(2, list.lstQuestions.CheckedItems.Count);
             Assert.Equal("Kept", Program.TestInfo.Title);

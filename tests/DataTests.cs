@@ -75,6 +75,24 @@ namespace Tests
         }
 
         [Fact]
+        public void SqlBuildersKeepBracesAndWriteNumbersWithAPoint()
+        {
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try
+            {
+                SqlAnd sql = new SqlAnd();
+                sql.Append("Question = '{x}'");
+                sql.AppendFieldNum("Level", 1.5);
+                Assert.Equal("(Question = '{x}' AND Level = 1.5)", sql.SQL);
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
+
+        [Fact]
         public void NextIdIsCountedApartForUserAndMasterQuestionsAndTypesAreListedOnce()
         {
             App.Fresh();
@@ -165,10 +183,13 @@ namespace Tests
                 var seen = Dialogs.Answer(() => App.Invoke(main, "cmdSaveMasterQuestions_Click", null, EventArgs.Empty),
                                           Dialogs.Result(DialogResult.Yes), Dialogs.Result(DialogResult.OK));
                 Assert.Equal(new[] { "Do you want to save and overwrite the master questions database?" }, seen);
-                Assert.Equal(new[] { "Master" }, Questions(DataLayer.SelectQuestions()));
+                Assert.Equal(new[] { "Master", "Mine" }, Questions(DataLayer.SelectQuestions()));
 
+                // The user question stays for File > Save, and the restarted master holds none.
+                Program.SaveUserQuestions();
                 Assert.Empty(Ok(Program.InitDataFiles));
-                Assert.Equal(new[] { "Master" }, Questions(DataLayer.SelectQuestions()));
+                Assert.Equal(new[] { "Master" }, Questions(DataLayer.SelectQuestions("IsUser = 0")));
+                Assert.Equal(new[] { "Mine" }, Questions(DataLayer.SelectUserQuestions()));
             }
             finally
             {

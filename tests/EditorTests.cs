@@ -206,6 +206,17 @@ namespace Tests
         }
 
         [Fact]
+        public void BinderSelectingARowWithNoUUIDKeepsNoneOfThePreviousRow()
+        {
+            DataTable table = new DataTable();
+            table.Columns.Add("UUID", typeof(string));
+            talreRen.SimpleDataBinder binder = new talreRen.SimpleDataBinder();
+            binder.Select(table.Rows.Add("first"));
+            binder.Select(table.Rows.Add(DBNull.Value));
+            Assert.Null(binder.UUID);
+        }
+
+        [Fact]
         public void TickingAQuestionInTheBuilderWritesCheckedQuestions()
         {
             frmMain main = App.Fresh();

@@ -208,7 +208,7 @@ namespace BelraVio
             {
                 using (StreamWriter sw = new StreamWriter(fSpec))
                 {
-                    sw.Write((object)Properties.Resources.MasterQuestions);
+                    sw.BaseStream.Write(Properties.Resources.MasterQuestions, 0, Properties.Resources.MasterQuestions.Length);
                     sw.Close();
                 }
 
@@ -378,7 +378,8 @@ namespace BelraVio
 
                 // User questions are removed from the joined database before it is copied over the
                 // master, so the master keeps only non-user questions. The connection is closed
-                // first so the file can be copied, then reopened.
+                // first so the file can be copied, then reopened and the user questions put back.
+                DataTable userQuestions = DataLayer.SelectUserQuestions();
                 DataLayer.DeleteUserQuestions();
                 DataLayer.CloseConnection();
 
@@ -386,6 +387,7 @@ namespace BelraVio
                 // starts.
                 File.Copy(j, m, true);
                 DataLayer.InitializeDataEngine();
+                DataLayer.InsertQuestions(userQuestions);
 
                 result = true;
             }

@@ -88,9 +88,9 @@ namespace BelraVio
 
         CopyToClipboard(Viewer.Report);
       }
-      catch
+      catch (Exception ex)
       {
-        // no idea why this fails ...
+        MessageBox.Show("Unable to copy the page.\n\n" + ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
       }
 
       // This runs after the catch-all, so the cursor is restored even when the copy fails.

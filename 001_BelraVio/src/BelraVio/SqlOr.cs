@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Text;
 
 namespace BelraVio
@@ -26,9 +27,7 @@ namespace BelraVio
         {
             if (Clause.Length == 0) return;
             AddOr();
-            // The clause is passed as a format string, so literal braces in it must be doubled or
-            // AppendFormat throws.
-            _strSQL.AppendFormat(Clause);
+            _strSQL.Append(Clause);
         }
 
         public void AppendClauses(params string[] Clauses)
@@ -40,7 +39,7 @@ namespace BelraVio
                 if (csql.Length > 0)
                 {
                     AddOr();
-                    _strSQL.AppendFormat(csql);
+                    _strSQL.Append(csql);
                 }
             }
         }
@@ -70,14 +69,12 @@ namespace BelraVio
 
         public void AppendFieldNum(string Field, float Value)
         {
-            // Value.ToString() uses the current culture, so a comma decimal separator would
-            // produce invalid SQL.
-            AppendFieldNum(Field, Value.ToString());
+            AppendFieldNum(Field, Value.ToString(CultureInfo.InvariantCulture));
         }
         
         public void AppendFieldNum(string Field, double Value)
         {
-            AppendFieldNum(Field, Value.ToString());
+            AppendFieldNum(Field, Value.ToString(CultureInfo.InvariantCulture));
         }
 
         /// <summary>
@@ -88,7 +85,7 @@ namespace BelraVio
             if (_strSQL.Length > 0) _strSQL.Append(" OR ");
         }
 
-        public string ToString()
+        public override string ToString()
         {
             if (_strSQL.Length == 0)
                 return "";

@@ -226,11 +226,12 @@ namespace BelraVio
 
 				return FileName;
 			}
-			catch
+			catch (Exception ex)
 			{
-				// Any failure (an unreadable file or a missing node) only resets the status text,
-				// and the caller gets "".
+				// Any failure (an unreadable file or a missing node) is shown, and the caller gets "".
 				Program.MainWindow.Status();
+				System.Windows.Forms.MessageBox.Show("Unable to open question set.\n\n" + ex.Message, "Error",
+					System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
 			}
 
 			return "";

@@ -288,7 +288,9 @@ namespace BelraVio
                     else
                         frm.ImportUserQuestions();
                 }
+                frm.Dispose();
             }
+            dlg.Dispose();
         }
 
         /// <summary>
@@ -478,7 +480,7 @@ namespace BelraVio
             Program.RefreshQuestionList();
             Status("Generating test answers...");
             ResetToolbarMode();
-            cmdTakeTest.Checked = true;
+            cmdShowTest.Checked = true;
             UpdateToolbarState();
             rptViewer.BringToFront();
             // DoEvents lets the viewer and status text paint before report generation blocks the

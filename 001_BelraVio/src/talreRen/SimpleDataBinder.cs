@@ -127,9 +127,9 @@ namespace talreRen
 		{
 			try
 			{
-				// Rows without a string UUID field keep the previous _strUUID; the failure is
-				// swallowed.
-				_strUUID = (string) Data["UUID"];
+				// A row whose UUID is null has no identifier; a row without a UUID field keeps the
+				// previous _strUUID, and the failure is swallowed.
+				_strUUID = Data["UUID"] as string;
 			}
 			catch
 			{
@@ -331,7 +331,7 @@ namespace talreRen
 							}
 							else if (SafeDataCaster.IsInt(dataColumn.DataType))
 							{
-								Record[item.Value.DataFieldName] = SafeDataCaster.DateToValue((DateTime)value);
+								value = SafeDataCaster.DateToValue((DateTime)value);
 							}
 						}
 

@@ -97,7 +97,7 @@ namespace BelraVio.TestEditor
                     return null;
             }
             set {
-                lstQuestions.SelectObject(value);
+                lstQuestions.SelectObject(lstQuestions.Objects.Cast<DataRowView>().FirstOrDefault(rw => rw.Row == value));
             }
         }
         public void SelectUUID(string UUID)

@@ -63,6 +63,16 @@ namespace Tests
             return (T)typeof(FileDialog).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog);
         }
 
+        // Mono's file dialog: the name typed into its file name box, then its Open or Save button.
+        static Action<Form> Choose(FileDialog dialog, string path)
+        {
+            return f =>
+            {
+                DialogPart<ComboBox>(dialog, "fileNameComboBox").Text = path;
+                DialogPart<Button>(dialog, "openSaveButton").PerformClick();
+            };
+        }
+
         static int Level(string uuid)
         {
             return Convert.ToInt32(DataLayer.SelectQuestions("UUID = '" + uuid + "'").Rows[0]["Level"]);
@@ -79,13 +89,8 @@ namespace Tests
             Program.TestInfo.Intro = "Read each question.";
             string path = Path.Combine(folder, "a.tmq");
 
-            // Mono's file dialog: the name typed into its file name box, then its Save button.
             SaveFileDialog dialog = App.Field<SaveFileDialog>(builder, "dlgSaveQuestionSet");
-            Dialogs.Answer(() => App.Invoke(main, "cmdSaveQuestionSet_Click", null, EventArgs.Empty), f =>
-            {
-                DialogPart<ComboBox>(dialog, "fileNameComboBox").Text = path;
-                DialogPart<Button>(dialog, "openSaveButton").PerformClick();
-            });
+            Dialogs.Answer(() => App.Invoke(main, "cmdSaveQuestionSet_Click", null, EventArgs.Empty), Choose(dialog, path));
             Assert.Equal("BelraVio - " + path, main.Text);
 
             App.Invoke(main, "cmdClearAll_Click", null, EventArgs.Empty);
@@ -97,11 +102,7 @@ namespace Tests
             string copy = Path.Combine(folder, "b.tmq");
             File.Copy(path, copy);
             OpenFileDialog open = App.Field<OpenFileDialog>(builder, "dlgOpenQuestionSet");
-            Dialogs.Answer(() => App.Invoke(main, "mnuFileOpenQuestionSet_Click", null, EventArgs.Empty), f =>
-            {
-                DialogPart<ComboBox>(open, "fileNameComboBox").Text = copy;
-                DialogPart<Button>(open, "openSaveButton").PerformClick();
-            });
+            Dialogs.Answer(() => App.Invoke(main, "mnuFileOpenQuestionSet_Click", null, EventArgs.Empty), Choose(open, copy));
             Assert.Equal("BelraVio - " + copy, main.Text);
             Program.CheckedQuestions.Clear();
 

@@ -122,6 +122,21 @@ namespace Tests
             return f => f.DialogResult = result;
         }
 
+        // Mono's file dialog: the path typed into its file name box, then its Open or Save button.
+        public static Action<Form> Choose(string path)
+        {
+            return f =>
+            {
+                All(f).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+                f.AcceptButton.PerformClick();
+            };
+        }
+
+        static IEnumerable<Control> All(Control control)
+        {
+            return control.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
+        }
+
         static string Text(Form form)
         {
             FieldInfo message = form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using BelraVio;
 using BelraVio.TestEditor;
@@ -58,21 +57,6 @@ namespace Tests
             return App.Field<ToolStripStatusLabel>(main, label).Text;
         }
 
-        static T DialogPart<T>(FileDialog dialog, string name)
-        {
-            return (T)typeof(FileDialog).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog);
-        }
-
-        // Mono's file dialog: the name typed into its file name box, then its Open or Save button.
-        static Action<Form> Choose(FileDialog dialog, string path)
-        {
-            return f =>
-            {
-                DialogPart<ComboBox>(dialog, "fileNameComboBox").Text = path;
-                DialogPart<Button>(dialog, "openSaveButton").PerformClick();
-            };
-        }
-
         static int Level(string uuid)
         {
             return Convert.ToInt32(DataLayer.SelectQuestions("UUID = '" + uuid + "'").Rows[0]["Level"]);
@@ -89,8 +73,7 @@ namespace Tests
             Program.TestInfo.Intro = "Read each question.";
             string path = Path.Combine(folder, "a.tmq");
 
-            SaveFileDialog dialog = App.Field<SaveFileDialog>(builder, "dlgSaveQuestionSet");
-            Dialogs.Answer(() => App.Invoke(main, "cmdSaveQuestionSet_Click", null, EventArgs.Empty), Choose(dialog, path));
+            Dialogs.Answer(() => App.Invoke(main, "cmdSaveQuestionSet_Click", null, EventArgs.Empty), Dialogs.Choose(path));
             Assert.Equal("BelraVio - " + path, main.Text);
 
             App.Invoke(main, "cmdClearAll_Click", null, EventArgs.Empty);
@@ -101,8 +84,7 @@ namespace Tests
             // A copy opened through File > Open Question Set.
             string copy = Path.Combine(folder, "b.tmq");
             File.Copy(path, copy);
-            OpenFileDialog open = App.Field<OpenFileDialog>(builder, "dlgOpenQuestionSet");
-            Dialogs.Answer(() => App.Invoke(main, "mnuFileOpenQuestionSet_Click", null, EventArgs.Empty), Choose(open, copy));
+            Dialogs.Answer(() => App.Invoke(main, "mnuFileOpenQuestionSet_Click", null, EventArgs.Empty), Dialogs.Choose(copy));
             Assert.Equal("BelraVio - " + copy, main.Text);
             Program.CheckedQuestions.Clear();
 

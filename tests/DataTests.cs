@@ -208,11 +208,8 @@ namespace Tests
             App.Invoke(main, "cmdShowEditor_Click", null, EventArgs.Empty);
             EditorTests.Select(main, q2);
             EditorTests.EditorField<TextBox>(main, "txtQuestion").Text = "Q2";
-            var seen = Dialogs.Answer(() => App.Invoke(main, "mnuFileExport_Click", null, EventArgs.Empty), f =>
-            {
-                ReportTests.All(f).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
-                ReportTests.All(f).OfType<Button>().First(b => b.Text == "Save").PerformClick();
-            }, Dialogs.Result(DialogResult.OK));
+            var seen = Dialogs.Answer(() => App.Invoke(main, "mnuFileExport_Click", null, EventArgs.Empty), Dialogs.Choose(file),
+                                      Dialogs.Result(DialogResult.OK));
             App.Invoke(main, "cmdShowBuilder_Click", null, EventArgs.Empty);
             Assert.Equal("The questions have been successfully exported.", seen.Last());
             string uuid = (string)q2["UUID"];

@@ -41,12 +41,6 @@ namespace Tests
                 .SelectMany(page => App.Field<List<Section>>(page, "Sections")).ToList();
         }
 
-        // Every control inside a window, to reach a file dialog's own Save button.
-        internal static IEnumerable<Control> All(Control control)
-        {
-            return control.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
-        }
-
         static IEnumerable<DetailSection> Details(List<Section> sections)
         {
             return sections.OfType<DetailSection>();
@@ -177,10 +171,8 @@ namespace Tests
             Show(main, "cmdShowTestAnswers_Click");
             BelraVio.ReportViewer viewer = Viewer(main);
             string file = Path.Combine(Path.GetTempPath(), "ReportTests-" + Guid.NewGuid().ToString("N") + ".pdf");
-            App.Field<SaveFileDialog>(viewer, "dlgExportPDF").FileName = file;
 
-            Dialogs.Answer(() => App.Invoke(viewer, "cmdPagePDF_Click", null, EventArgs.Empty),
-                f => All(f).OfType<Button>().First(b => b.Text == "Save").PerformClick());
+            Dialogs.Answer(() => App.Invoke(viewer, "cmdPagePDF_Click", null, EventArgs.Empty), Dialogs.Choose(file));
 
             string pdf = File.ReadAllText(file, System.Text.Encoding.GetEncoding(28591));
             File.Delete(file);

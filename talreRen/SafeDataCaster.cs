@@ -48,8 +48,6 @@ namespace talreRen
             return (int)Value;
          if (Value is short)
             return (short)Value;
-         if (Value is int)
-            return (int)Value;
          // Longs outside the int range are truncated to their low 32 bits, not clamped.
          if (Value is long)
             return (int)(long)Value;
@@ -63,19 +61,19 @@ namespace talreRen
 
       public static bool IsInt(object Value)
       {
-         return (Value is int || Value is short || Value is int || Value is long);
+         return (Value is int || Value is short || Value is long);
       }
 
       public static bool IsInt(Type Value)
       {
-         return (Value == typeof(int) || Value == typeof(short) || Value == typeof(int) || Value == typeof(long));
+         return (Value == typeof(int) || Value == typeof(short) || Value == typeof(long));
       }
 
       public static double ToDouble(object Value)
       {
          if (Value is System.DBNull)
             return 0.0;
-         if (Value is double || Value is double)
+         if (Value is double)
             return (double)Value;
          try
          {
@@ -90,7 +88,7 @@ namespace talreRen
       /// </summary>
       public static bool ToBool(object Value)
       {
-         if (Value is bool || Value is bool)
+         if (Value is bool)
             return (bool)Value;
          if (Value is long)
             return (long)Value > 0;
@@ -165,7 +163,7 @@ namespace talreRen
 
       public static int ColorToVBInt(Color color)
       {
-         return (int)((color.R) | (color.G << 8) | (color.B << 16));
+         return color.R | (color.G << 8) | (color.B << 16);
       }
 
       public static Color UIntToColor(UInt32 color)

@@ -25,7 +25,7 @@ namespace BelraVio
 
         #endregion
 
-        #region Destructor
+        #region Dispose
 
         protected override void Dispose(bool disposing)
         {
@@ -244,7 +244,7 @@ namespace BelraVio
             // Dividing only when something is correct keeps an empty question list from dividing
             // by zero. For example, 7 correct of 8 gives 87.5, shown as "87.5%".
             if (CorrectAnswers > 0)
-                FinalPercentage = (float)CorrectAnswers / (float)QuestionsView.Count * 100;
+                FinalPercentage = (float)CorrectAnswers / QuestionsView.Count * 100;
 
             htmlGrade.H3(String.Format("Final mark: {0:0.0}%", FinalPercentage));
             htmlGrade.H3(String.Format("{0} correct answers out of {1}", CorrectAnswers, QuestionsView.Count));
@@ -266,13 +266,13 @@ namespace BelraVio
         {
             // Choices are checked in order A to D and the first checked one is returned. Since the
             // radios share a group name, at most one should be checked.
-            if (IsCorrectAnswerSelected(ID + AnswerA))
+            if (IsAnswerSelected(ID + AnswerA))
                 return AnswerA;
-            else if (IsCorrectAnswerSelected(ID + AnswerB))
+            else if (IsAnswerSelected(ID + AnswerB))
                 return AnswerB;
-            else if (IsCorrectAnswerSelected(ID + AnswerC))
+            else if (IsAnswerSelected(ID + AnswerC))
                 return AnswerC;
-            else if (IsCorrectAnswerSelected(ID + AnswerD))
+            else if (IsAnswerSelected(ID + AnswerD))
                 return AnswerD;
             return "";
         }
@@ -281,7 +281,7 @@ namespace BelraVio
         /// Tells if the given answer radio is checked.
         /// </summary>
         /// <param name="ID">The radio UUID to check.</param>
-        private bool IsCorrectAnswerSelected(string ID)
+        private bool IsAnswerSelected(string ID)
         {
             try
             {

@@ -45,9 +45,7 @@ namespace BelraVio
             // literal.
             string safeUUID = questionUUID == null ? null : questionUUID.Replace("'", "''");
             string sql = string.Format("SELECT * FROM Questions WHERE UUID = '{0}'", safeUUID);
-            DataRow row = _dataEngine.ExecuteRowReader(sql, "Questions");
-
-            return row;
+            return _dataEngine.ExecuteRowReader(sql, "Questions");
         }
 
         public static void InsertQuestion(DataRow row)
@@ -77,18 +75,15 @@ namespace BelraVio
         /// </summary>
         public static DataTable SelectQuestions(string where = "")
         {
-            DataTable table = null;
             string sql = "SELECT * FROM Questions";
             if (where != "") sql = sql + " WHERE " + where;
             sql += " ORDER BY ID";
-            table = _dataEngine.ExecuteTableReader(sql, "Questions");
-            return table;
+            return _dataEngine.ExecuteTableReader(sql, "Questions");
         }
 
         public static DataTable SelectUserQuestions()
         {
-            DataTable table = SelectQuestions("IsUser = 1");
-            return table; 
+            return SelectQuestions("IsUser = 1");
         }
 
         public static DataTable SelectCheckedQuestions()

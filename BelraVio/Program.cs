@@ -316,14 +316,13 @@ namespace BelraVio
                 target.Columns["Bitmap"].DataType = Type.GetType("System.Byte[]");
                 foreach (DataRow row in source.Rows)
                 {
-                    object[] items = (object[])row.ItemArray.Clone();
+                    object[] items = row.ItemArray;
                     // Assumes the Bitmap column is at index 14 of the row. A change in column
                     // order would convert the wrong field.
                     if (items[14] != DBNull.Value)
                     {
-                        string tmp = (string)items[14];
                         // Turns the base64 text into bytes for storage in the database.
-                        items[14] = Convert.FromBase64String(tmp);
+                        items[14] = Convert.FromBase64String((string)items[14]);
                     }
                     target.Rows.Add(items);
 

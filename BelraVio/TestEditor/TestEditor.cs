@@ -89,9 +89,7 @@ namespace BelraVio.TestEditor
             get {
                 if (lstQuestions.SelectedObject != null)
                 {
-                    DataRowView rowView = (DataRowView)lstQuestions.SelectedObject;
-
-                    return rowView.Row ;
+                    return ((DataRowView)lstQuestions.SelectedObject).Row;
                 }
                 else
                     return null;
@@ -169,21 +167,21 @@ namespace BelraVio.TestEditor
             lstQuestions.EmptyListMsg = "Fetching Questions ... Please Wait";
 
             Application.DoEvents();
-            DataTable rw = DataLayer.SelectQuestions(where);
+            DataTable table = DataLayer.SelectQuestions(where);
 
-            SetCheckedQuestions(rw);
+            SetCheckedQuestions(table);
 
             if (this.NumRowsChanged != null)
-                NumRowsChanged(rw.Rows.Count);
+                NumRowsChanged(table.Rows.Count);
 
-            System.Diagnostics.Debug.Print("View Records : {0}", rw.Rows.Count);
+            System.Diagnostics.Debug.Print("View Records : {0}", table.Rows.Count);
 
             // Set before rebinding so an empty result shows this message instead of the fetching
             // text.
-            if (rw.Rows.Count == 0)
+            if (table.Rows.Count == 0)
                 lstQuestions.EmptyListMsg = "There are no questions that match the specified criteria.";
 
-            lstQuestions.DataSource = rw;
+            lstQuestions.DataSource = table;
 
             System.Windows.Forms.Application.UseWaitCursor = false;
         }
@@ -220,11 +218,9 @@ namespace BelraVio.TestEditor
                 foreach (DataRow rw in dt.Rows)
                 {
                     rw["Selected"] = true;
-                    String UUID;
-                    UUID = rw["UUID"].ToString();
                     // Rows already ticked are added again, so whether this duplicates depends on
                     // the collection type of Program.CheckedQuestions.
-                    Program.CheckedQuestions.Add(UUID);
+                    Program.CheckedQuestions.Add(rw["UUID"].ToString());
                 }
                 lstQuestions.DataSource = dt;
             }
@@ -239,9 +235,7 @@ namespace BelraVio.TestEditor
             foreach (DataRow rw in dt.Rows)
             {
                 rw["Selected"] = false;
-                String UUID;
-                UUID = rw["UUID"].ToString();
-                Program.CheckedQuestions.Remove(UUID);
+                Program.CheckedQuestions.Remove(rw["UUID"].ToString());
             }
             lstQuestions.DataSource = dt;
         }
@@ -284,11 +278,9 @@ namespace BelraVio.TestEditor
 
             List<DataRow> rows = new List<DataRow>();
 
-            DataRow rw;
             foreach (var o in lstQuestions.SelectedObjects)
             {
-                rw = (o as DataRowView).Row ;
-                rows.Add(rw);
+                rows.Add((o as DataRowView).Row);
             }
             return rows;
         }
@@ -385,9 +377,7 @@ namespace BelraVio.TestEditor
 
         public void InitConnection()
         {
-            string where;
-            where = IsMaster ? "IsUser = 0" : "IsUser = 1";
-            this.lstQuestions.InitList(where);
+            this.lstQuestions.InitList(IsMaster ? "IsUser = 0" : "IsUser = 1");
         }
 
         public void Init()

@@ -26,7 +26,7 @@ namespace BelraVio
         public void Append(string Clause)
         {
             if (Clause.Length == 0) return;
-            AddOr();
+            AddSeparator();
             _strSQL.Append(Clause);
         }
 
@@ -38,7 +38,7 @@ namespace BelraVio
             {
                 if (csql.Length > 0)
                 {
-                    AddOr();
+                    AddSeparator();
                     _strSQL.Append(csql);
                 }
             }
@@ -47,7 +47,7 @@ namespace BelraVio
         public void AppendFieldString(string Field, string Value)
         {
             if (Field.Length == 0) return;
-            AddOr();
+            AddSeparator();
             string safeValue = Value == null ? null : Value.Replace("'", "''");
             _strSQL.AppendFormat("{0} = '{1}'", Field, safeValue);
         }
@@ -58,7 +58,7 @@ namespace BelraVio
         public void AppendFieldNum(string Field, string Value)
         {
             if (Field.Length == 0) return;
-            AddOr();
+            AddSeparator();
             _strSQL.AppendFormat("{0} = {1}", Field, Value);
         }
 
@@ -80,7 +80,7 @@ namespace BelraVio
         /// <summary>
         /// The separator is added only between clauses, never before the first one.
         /// </summary>
-        protected virtual void AddOr()
+        protected virtual void AddSeparator()
         {
             if (_strSQL.Length > 0) _strSQL.Append(" OR ");
         }
@@ -99,7 +99,7 @@ namespace BelraVio
     /// </summary>
     public class SqlAnd : SqlOr
     {
-        protected override void AddOr()
+        protected override void AddSeparator()
         {
             if (_strSQL.Length > 0) _strSQL.Append(" AND ");
         }

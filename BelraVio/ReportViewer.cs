@@ -128,9 +128,9 @@ namespace BelraVio
       if (Viewer.ProcessingState == Telerik.ReportViewer.WinForms.ProcessingState.Completed)
       {
         if (Viewer.Report is rptQuestions)
-          (Viewer.Report as rptQuestions).Question = 0;
+          (Viewer.Report as rptQuestions).QuestionNumber = 0;
         else if (Viewer.Report is rptAnswers)
-          (Viewer.Report as rptAnswers).intQuestion = 0;
+          (Viewer.Report as rptAnswers).QuestionNumber = 0;
       }
 
       Viewer.PrintReport();

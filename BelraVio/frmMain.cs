@@ -489,7 +489,7 @@ namespace BelraVio
             rptViewer.Viewer.Report = AnswerReport;
             // The question counter is reset before each refresh so numbering restarts at the first
             // question.
-            reportAnswers.intQuestion = 0;
+            reportAnswers.QuestionNumber = 0;
             reportAnswers.txtFileName.Value = _strFileName;
             rptViewer.Viewer.RefreshReport();
             Status();
@@ -766,7 +766,7 @@ namespace BelraVio
             Status("Generating test questions...");
             rptViewer.Viewer.Report = QuestionReport;
             // Question numbering restarts at zero for each render.
-            reportQuestions.Question = 0;
+            reportQuestions.QuestionNumber = 0;
             // The question sheet shows only the file name, while the answer key prints the full
             // path.
             reportQuestions.txtFileName.Value = ShortFileName(_strFileName);
@@ -795,7 +795,7 @@ namespace BelraVio
             cmdShowTestAnswers.Checked = true;
             Status("Generating test answers...");
             rptViewer.Viewer.Report = AnswerReport;
-            reportAnswers.intQuestion = 0;
+            reportAnswers.QuestionNumber = 0;
             reportAnswers.txtFileName.Value = _strFileName;
             reportAnswers.reportNameTextBox.Value = Program.TestInfo.Title;
             reportAnswers.DocumentName = Program.TestInfo.Title;

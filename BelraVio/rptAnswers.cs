@@ -13,10 +13,10 @@ namespace BelraVio
     public partial class rptAnswers : Telerik.Reporting.Report
     {
         /// <summary>
-        /// Running count of detail rows bound so far; never reset in the shown code, so it starts
-        /// at zero only on a fresh report instance.
+        /// Running count of detail rows bound so far; the main window and the viewer's Print set
+        /// it back to zero before the report is rendered again.
         /// </summary>
-        public int intQuestion;
+        public int QuestionNumber;
         public rptAnswers()
         {
             InitializeComponent();
@@ -76,9 +76,9 @@ namespace BelraVio
         /// </summary>
         private void txtQuestionNum_ItemDataBound(object sender, EventArgs e)
         {
-            intQuestion = intQuestion + 1;
+            QuestionNumber = QuestionNumber + 1;
             Telerik.Reporting.Processing.TextBox textBox = sender as Telerik.Reporting.Processing.TextBox; 
-            textBox.Value = string.Format("{0}.", intQuestion);
+            textBox.Value = string.Format("{0}.", QuestionNumber);
 
         }
     } 

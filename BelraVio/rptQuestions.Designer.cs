@@ -202,7 +202,9 @@ namespace BelraVio
             this.txtIntro.CanShrink = true;
             this.txtIntro.Location = new Telerik.Reporting.Drawing.PointU(new Telerik.Reporting.Drawing.Unit(3.9418537198738381E-05, Telerik.Reporting.Drawing.UnitType.Inch), new Telerik.Reporting.Drawing.Unit(0.30694445967674255, Telerik.Reporting.Drawing.UnitType.Inch));
             this.txtIntro.Name = "txtIntro";
-            this.txtIntro.Size = new Telerik.Reporting.Drawing.SizeU(new Telerik.Reporting.Drawing.Unit(7.483349323272705, Telerik.Reporting.Drawing.UnitType.Inch), new Telerik.Reporting.Drawing.Unit(0.19992119073867798, Telerik.Reporting.Drawing.UnitType.Inch)); this.txtIntro.Style.Font.Name = "Consolas"; this.txtIntro.Style.Font.Size = new Telerik.Reporting.Drawing.Unit(9.75D, Telerik.Reporting.Drawing.UnitType.Point);
+            this.txtIntro.Size = new Telerik.Reporting.Drawing.SizeU(new Telerik.Reporting.Drawing.Unit(7.483349323272705, Telerik.Reporting.Drawing.UnitType.Inch), new Telerik.Reporting.Drawing.Unit(0.19992119073867798, Telerik.Reporting.Drawing.UnitType.Inch));
+            this.txtIntro.Style.Font.Name = "Consolas";
+            this.txtIntro.Style.Font.Size = new Telerik.Reporting.Drawing.Unit(9.75D, Telerik.Reporting.Drawing.UnitType.Point);
             // 
             // txtInstructor
             // 
@@ -272,9 +274,9 @@ namespace BelraVio
         private void txtQuestionNum_ItemDataBound(object sender, System.EventArgs e)
         {
             Telerik.Reporting.Processing.TextBox txtQuestionNum = (Telerik.Reporting.Processing.TextBox) sender;
-            Question++;
+            QuestionNumber++;
             
-            txtQuestionNum.Value = string.Format("{0}.", Question);
+            txtQuestionNum.Value = string.Format("{0}.", QuestionNumber);
         }
 
         private void picture_ItemDataBound(object sender, System.EventArgs e)
@@ -359,6 +361,6 @@ namespace BelraVio
             textBox.Visible = talreRen.SafeDataCaster.ToString(rowView["AnswerC"]).Length > 0;
         }
         public Telerik.Reporting.TextBox txtInstructor;
-        public int Question = 0;
+        public int QuestionNumber = 0;
     }
 }

@@ -166,9 +166,7 @@ namespace BelraVio
             cmdRefeshBuilder.Location = new Point(cmdSaveQuestionSet.Left, cmdSaveQuestionSet.Bottom + 4);
             cmdSelectAll.Location = new Point(cmdOpenQuestionSet.Right + 4, cmdOpenQuestionSet.Top);
             cmdSelectNone.Location = new Point(cmdSaveQuestionSet.Right + 4, cmdSaveQuestionSet.Top);
-            // 26 is one 22 px button height plus the 4 px gap, so Clear All sits one row below
-            // Select None.
-            cmdClearAll.Location = new Point(cmdSelectNone.Left, cmdSelectNone.Top + 26);
+            cmdClearAll.Location = new Point(cmdSelectNone.Left, cmdSelectNone.Bottom + 4);
 
             // The Dev menu appears under a debugger, or when the ShowMasterEditor registry setting
             // is true.

@@ -143,11 +143,11 @@ namespace BelraVio.Misc_Forms
 
 		#region Methods
 		/// <summary>
-		/// Steps by one and stops at 100, so Value never goes past Maximum.
+		/// Steps by one and stops at Maximum.
 		/// </summary>
 		public void ProgressInc()
 		{
-			if (this.progressBar.Value < 100)
+			if (this.progressBar.Value < this.progressBar.Maximum)
 				this.progressBar.Value += 1;
 
 			Application.DoEvents();

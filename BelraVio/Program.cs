@@ -206,12 +206,7 @@ namespace BelraVio
             // Create Master questions file if it does not exist
             if (!File.Exists(fSpec))
             {
-                using (StreamWriter sw = new StreamWriter(fSpec))
-                {
-                    sw.BaseStream.Write(Properties.Resources.MasterQuestions, 0, Properties.Resources.MasterQuestions.Length);
-                    sw.Close();
-                }
-
+                File.WriteAllBytes(fSpec, Properties.Resources.MasterQuestions);
             }
             fSpec = UserQuestionsFileSpec;
             if (!File.Exists(fSpec))

@@ -91,6 +91,12 @@ namespace Tests
         {
             owner.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(owner, args);
         }
+
+        // A click, or a load: the handler gets no sender and empty event args.
+        public static void Click(object owner, string handler)
+        {
+            Invoke(owner, handler, null, EventArgs.Empty);
+        }
     }
 
     /// <summary>

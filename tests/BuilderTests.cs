@@ -36,7 +36,7 @@ namespace Tests
             List<string> uuids = new List<string>();
             foreach (int level in new[] { 1, 1, 1, 2, 2, 2, 3, 3, 4, 4 })
                 uuids.Add(App.AddQuestion(true, "Q" + uuids.Count, level)["UUID"].ToString());
-            App.Invoke(main, "cmdShowBuilder_Click", null, EventArgs.Empty);
+            App.Click(main, "cmdShowBuilder_Click");
             return uuids;
         }
 
@@ -73,10 +73,10 @@ namespace Tests
             Program.TestInfo.Intro = "Read each question.";
             string path = Path.Combine(folder, "a.tmq");
 
-            Dialogs.Answer(() => App.Invoke(main, "cmdSaveQuestionSet_Click", null, EventArgs.Empty), Dialogs.Choose(path));
+            Dialogs.Answer(() => App.Click(main, "cmdSaveQuestionSet_Click"), Dialogs.Choose(path));
             Assert.Equal("BelraVio - " + path, main.Text);
 
-            App.Invoke(main, "cmdClearAll_Click", null, EventArgs.Empty);
+            App.Click(main, "cmdClearAll_Click");
             Program.TestInfo = new TestInfo();
             Filter(NoFilter);
             Assert.Equal("0", Count("lblQuestions"));
@@ -84,7 +84,7 @@ namespace Tests
             // A copy opened through File > Open Question Set.
             string copy = Path.Combine(folder, "b.tmq");
             File.Copy(path, copy);
-            Dialogs.Answer(() => App.Invoke(main, "mnuFileOpenQuestionSet_Click", null, EventArgs.Empty), Dialogs.Choose(copy));
+            Dialogs.Answer(() => App.Click(main, "mnuFileOpenQuestionSet_Click"), Dialogs.Choose(copy));
             Assert.Equal("BelraVio - " + copy, main.Text);
             Program.CheckedQuestions.Clear();
 
@@ -125,9 +125,9 @@ namespace Tests
         {
             for (int ii = 0; ii < 401; ii++)
                 App.AddQuestion(true, "Q" + ii);
-            App.Invoke(main, "cmdShowBuilder_Click", null, EventArgs.Empty);
+            App.Click(main, "cmdShowBuilder_Click");
 
-            List<string> seen = Dialogs.Answer(() => App.Invoke(main, "cmdSelectAll_Click", null, EventArgs.Empty),
+            List<string> seen = Dialogs.Answer(() => App.Click(main, "cmdSelectAll_Click"),
                 Dialogs.Result(DialogResult.OK));
             Assert.Equal(new[] { "The current list of questions is too large.  Please filter the list before attempting to select them all." }, seen);
             Assert.Empty(Program.CheckedQuestions);
@@ -141,15 +141,15 @@ namespace Tests
             Tick(3);
             Filter("<FilterBuilderCriteria><Criteria Field='Level' Value='1'/></FilterBuilderCriteria>");
 
-            App.Invoke(main, "cmdSelectAll_Click", null, EventArgs.Empty);
+            App.Click(main, "cmdSelectAll_Click");
             Assert.Equal("4", Count("lblQuestions"));
             Assert.Equal(3, list.lstQuestions.CheckedItems.Count);
 
-            App.Invoke(main, "cmdSelectNone_Click", null, EventArgs.Empty);
+            App.Click(main, "cmdSelectNone_Click");
             Assert.Equal(new[] { uuids[3] }, Program.CheckedQuestions);
             Assert.Equal(0, list.lstQuestions.CheckedItems.Count);
 
-            App.Invoke(main, "cmdClearAll_Click", null, EventArgs.Empty);
+            App.Click(main, "cmdClearAll_Click");
             Assert.Empty(Program.CheckedQuestions);
             Assert.Equal("0", Count("lblQuestions"));
         }
@@ -161,7 +161,7 @@ namespace Tests
             Tick(0);
             Filter("<FilterBuilderCriteria><Criteria Field='Level' Value='2'/></FilterBuilderCriteria>");
 
-            Dialogs.Answer(() => App.Invoke(main, "cmdQuickSelect_Click", null, EventArgs.Empty), f =>
+            Dialogs.Answer(() => App.Click(main, "cmdQuickSelect_Click"), f =>
             {
                 App.Field<NumericUpDown>(f, "numCount").Value = 2;
                 App.Field<Button>(f, "cmdOK").PerformClick();
@@ -173,7 +173,7 @@ namespace Tests
 
             // On an empty list no dialog opens and the toolbar stays usable.
             Filter("<FilterBuilderCriteria><Criteria Field='Level' Value='9'/></FilterBuilderCriteria>");
-            Assert.Empty(Dialogs.Answer(() => App.Invoke(main, "cmdQuickSelect_Click", null, EventArgs.Empty),
+            Assert.Empty(Dialogs.Answer(() => App.Click(main, "cmdQuickSelect_Click"),
                 Dialogs.Result(DialogResult.Cancel)));
             Assert.True(main.toolbar.Enabled);
         }
@@ -184,7 +184,7 @@ namespace Tests
             TenQuestions();
             Tick(9);
 
-            Dialogs.Answer(() => App.Invoke(main, "cmdRandomize_Click", null, EventArgs.Empty), f =>
+            Dialogs.Answer(() => App.Click(main, "cmdRandomize_Click"), f =>
             {
                 List<NumericUpDown> counts = App.Field<List<NumericUpDown>>(f, "_counts");
                 counts[0].Value = 1;

@@ -141,7 +141,7 @@ namespace Tests
             App.AddQuestion(false, "Master");
             Program.UserQuestionsChanged = true;
 
-            App.Invoke(main, "mnuFileSave_Click", null, EventArgs.Empty);
+            App.Click(main, "mnuFileSave_Click");
 
             DataSet ds = new DataSet();
             ds.ReadXml(Program.UserQuestionsFileSpec);
@@ -175,12 +175,12 @@ namespace Tests
             Program.SaveUserQuestions();
             App.AddQuestion(true, "Mine");
             DataRow master = App.AddQuestion(false, "Master draft");
-            App.Invoke(main, "cmdEditMasterQuestionList_Click", null, EventArgs.Empty);
+            App.Click(main, "cmdEditMasterQuestionList_Click");
             EditorTests.Select(main, master);
             EditorTests.EditorField<TextBox>(main, "txtQuestion").Text = "Master";
             try
             {
-                var seen = Dialogs.Answer(() => App.Invoke(main, "cmdSaveMasterQuestions_Click", null, EventArgs.Empty),
+                var seen = Dialogs.Answer(() => App.Click(main, "cmdSaveMasterQuestions_Click"),
                                           Dialogs.Result(DialogResult.Yes), Dialogs.Result(DialogResult.OK));
                 Assert.Equal(new[] { "Do you want to save and overwrite the master questions database?" }, seen);
                 Assert.Equal(new[] { "Master", "Mine" }, Questions(DataLayer.SelectQuestions()));
@@ -193,7 +193,7 @@ namespace Tests
             }
             finally
             {
-                App.Invoke(main, "cmdShowBuilder_Click", null, EventArgs.Empty);
+                App.Click(main, "cmdShowBuilder_Click");
                 App.Fresh();
                 Ok(() => Program.SaveMasterQuestions());
             }
@@ -205,12 +205,12 @@ namespace Tests
             frmMain main = App.Fresh();
             App.AddQuestion(true, "Q1");
             DataRow q2 = App.AddQuestion(true, "Q2 draft");
-            App.Invoke(main, "cmdShowEditor_Click", null, EventArgs.Empty);
+            App.Click(main, "cmdShowEditor_Click");
             EditorTests.Select(main, q2);
             EditorTests.EditorField<TextBox>(main, "txtQuestion").Text = "Q2";
-            var seen = Dialogs.Answer(() => App.Invoke(main, "mnuFileExport_Click", null, EventArgs.Empty), Dialogs.Choose(file),
+            var seen = Dialogs.Answer(() => App.Click(main, "mnuFileExport_Click"), Dialogs.Choose(file),
                                       Dialogs.Result(DialogResult.OK));
-            App.Invoke(main, "cmdShowBuilder_Click", null, EventArgs.Empty);
+            App.Click(main, "cmdShowBuilder_Click");
             Assert.Equal("The questions have been successfully exported.", seen.Last());
             string uuid = (string)q2["UUID"];
             File.WriteAllText(file, File.ReadAllText(file).Replace(">Q2<", ">Q2 changed<"));
@@ -231,7 +231,7 @@ namespace Tests
             Assert.True(frm.ChangesMade);
 
             App.Field<RadioButton>(frm, option).Checked = true;
-            seen = Ok(() => App.Invoke(frm, "ButtonImportExport_Click", null, EventArgs.Empty));
+            seen = Ok(() => App.Click(frm, "ButtonImportExport_Click"));
             Assert.Equal("The questions have been successfully imported.", seen.Single());
             Assert.Equal(expected, Questions(DataLayer.SelectUserQuestions()));
             // Overwrite keeps the question's UUID; Create stores the change under a new one.

@@ -13,11 +13,9 @@ namespace Tests
         // Leaves the program as it starts: the builder shown, the editor's filter as loaded.
         public void Dispose()
         {
-            App.Invoke(List(Program.MainWindow), "QuestionList_Load", null, EventArgs.Empty);
-            Click(Program.MainWindow, "cmdShowBuilder_Click");
+            App.Click(List(Program.MainWindow), "QuestionList_Load");
+            App.Click(Program.MainWindow, "cmdShowBuilder_Click");
         }
-
-        static void Click(frmMain main, string handler) { App.Invoke(main, handler, null, EventArgs.Empty); }
 
         static TestEditor Editor(frmMain main) { return App.Field<TestEditor>(main, "editor"); }
 
@@ -52,8 +50,8 @@ namespace Tests
         {
             frmMain main = App.Fresh();
             App.AddQuestion(isUser, "first");
-            Click(main, mode);
-            Click(main, "cmdAdd_Click");
+            App.Click(main, mode);
+            App.Click(main, "cmdAdd_Click");
 
             DataRow added = DataLayer.SelectQuestions("ID = 2").Rows.Cast<DataRow>().Single();
             Assert.Equal(isUser, Convert.ToBoolean(added["IsUser"]));
@@ -67,7 +65,7 @@ namespace Tests
             frmMain main = App.Fresh();
             DataRow first = App.AddQuestion(true, "first");
             DataRow second = App.AddQuestion(true, "second");
-            Click(main, "cmdShowEditor_Click");
+            App.Click(main, "cmdShowEditor_Click");
 
             Select(main, first);
             Assert.Equal("first", EditorField<TextBox>(main, "txtQuestion").Text);
@@ -92,12 +90,12 @@ namespace Tests
         {
             frmMain main = App.Fresh();
             DataRow first = App.AddQuestion(true, "first");
-            Click(main, "cmdShowEditor_Click");
+            App.Click(main, "cmdShowEditor_Click");
             Select(main, first);
             EditorField<TextBox>(main, "txtQuestion").Text = "changed";
 
-            Click(main, "cmdShowBuilder_Click");
-            Click(main, "cmdShowEditor_Click");
+            App.Click(main, "cmdShowBuilder_Click");
+            App.Click(main, "cmdShowEditor_Click");
             Application.DoEvents();
 
             Assert.Equal("changed", DataLayer.SelectQuestion(first["UUID"].ToString())["Question"]);
@@ -110,7 +108,7 @@ namespace Tests
         {
             frmMain main = App.Fresh();
             DataRow first = App.AddQuestion(true, "first");
-            Click(main, "cmdShowEditor_Click");
+            App.Click(main, "cmdShowEditor_Click");
             Select(main, first);
             EditorField<TextBox>(main, "txtSource").Text = "Book";
 
@@ -129,7 +127,7 @@ namespace Tests
             frmMain main = App.Fresh();
             DataRow first = App.AddQuestion(true, "first");
             App.AddQuestion(true, "second");
-            Click(main, "cmdShowEditor_Click");
+            App.Click(main, "cmdShowEditor_Click");
             Select(main, first);
 
             var seen = Dialogs.Answer(() => App.Invoke(List(main).lstQuestions, "OnKeyUp", new KeyEventArgs(Keys.Delete)),
@@ -147,10 +145,10 @@ namespace Tests
         {
             frmMain main = App.Fresh();
             DataRow first = App.AddQuestion(true, "first");
-            Click(main, "cmdShowEditor_Click");
+            App.Click(main, "cmdShowEditor_Click");
             Select(main, first);
 
-            Dialogs.Answer(() => Click(main, "cmdDelete_Click"), Dialogs.Result(DialogResult.No));
+            Dialogs.Answer(() => App.Click(main, "cmdDelete_Click"), Dialogs.Result(DialogResult.No));
 
             Assert.Equal(new[] { "first" }, Listed(List(main)));
             Assert.NotNull(DataLayer.SelectQuestion(first["UUID"].ToString()));
@@ -191,8 +189,8 @@ namespace Tests
             App.AddQuestion(true, "user 2", 2);
             App.AddQuestion(false, "master 2", 2);
             QuestionList list = List(main);
-            Click(main, "cmdShowEditor_Click");
-            Click(main, "cmdRefreshEditor_Click");
+            App.Click(main, "cmdShowEditor_Click");
+            App.Click(main, "cmdRefreshEditor_Click");
             Assert.Equal(new[] { "user 1", "user 2" }, Listed(list));
 
             Control level = FilterValues(list)[1];
@@ -200,8 +198,8 @@ namespace Tests
             App.Invoke(level, "OnKeyDown", new KeyEventArgs(Keys.Enter));
             Assert.Equal(new[] { "user 2" }, Listed(list));
 
-            Click(main, "cmdEditMasterQuestionList_Click");
-            Click(main, "cmdRefreshEditor_Click");
+            App.Click(main, "cmdEditMasterQuestionList_Click");
+            App.Click(main, "cmdRefreshEditor_Click");
             Assert.Equal(new[] { "master 2" }, Listed(list));
         }
 
@@ -221,7 +219,7 @@ namespace Tests
         {
             frmMain main = App.Fresh();
             DataRow first = App.AddQuestion(true, "first");
-            Click(main, "cmdShowBuilder_Click");
+            App.Click(main, "cmdShowBuilder_Click");
             ListViewItem item = App.Field<QuestionList>(App.Field<TestBuilder>(main, "builder"), "lstQuestions").lstQuestions.Items[0];
 
             item.Checked = true;

@@ -34,11 +34,11 @@ namespace Tests
                 App.AddQuestion(true, "Pictured", c: "C", d: "D", bitmap: png),
                 App.AddQuestion(true, "1 < 2 & 3", c: "C & <c>", d: "D")
             };
-            App.Invoke(main, "cmdShowBuilder_Click", null, EventArgs.Empty);
-            App.Invoke(main, "cmdSelectAll_Click", null, EventArgs.Empty);
+            App.Click(main, "cmdShowBuilder_Click");
+            App.Click(main, "cmdSelectAll_Click");
             File.Delete(ExamPage);
             File.Delete(GradePage);
-            App.Invoke(main, "cmdTakeTest_Click", null, EventArgs.Empty);
+            App.Click(main, "cmdTakeTest_Click");
             picture = Path.Combine(Path.GetTempPath(), rows[1]["UUID"] + ".bmp");
             return rows;
         }
@@ -100,7 +100,7 @@ namespace Tests
             TakeTest(main);
             Assert.DoesNotContain("<p>", File.ReadAllText(ExamPage));
 
-            App.Invoke(main, "cmdGradeTest_Click", null, EventArgs.Empty);
+            App.Click(main, "cmdGradeTest_Click");
             string page = File.ReadAllText(GradePage);
 
             Assert.Equal("htmlGrade", Front(main));

@@ -38,7 +38,7 @@ namespace Tests
         public void EachModeShowsOnlyItsTools(string mode, string tools)
         {
             frmMain main = App.Fresh();
-            App.Invoke(main, mode, null, System.EventArgs.Empty);
+            App.Click(main, mode);
             string shown = string.Join(" ", Tools.Where(t => App.Field<Control>(main, t).Visible));
             main.ActivateDefaultTool();
             Assert.Equal(tools, shown);
@@ -66,16 +66,16 @@ namespace Tests
             string offer = "";
             try
             {
-                Dialogs.Answer(() => App.Invoke(main, "mnuEditOptions_Click", null, System.EventArgs.Empty), f =>
+                Dialogs.Answer(() => App.Click(main, "mnuEditOptions_Click"), f =>
                 {
                     App.Field<TextBox>(f, "txtUpdateURL").Text = xml;
                     App.Field<CheckBox>(f, "chkShowMasterEditor").Checked = true;
                     App.Field<Button>(f, "cmdOK").PerformClick();
                 });
-                App.Invoke(main, "frmMain_Load", null, System.EventArgs.Empty);
+                App.Click(main, "frmMain_Load");
                 main.Status();
                 Assert.True(App.Field<ToolStripMenuItem>(main, "mnuDev").Available);
-                Dialogs.Answer(() => App.Invoke(main, "mnuHelpCHeckForUpdate_Click", null, System.EventArgs.Empty),
+                Dialogs.Answer(() => App.Click(main, "mnuHelpCHeckForUpdate_Click"),
                     f => { offer = string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text)); f.DialogResult = DialogResult.No; });
             }
             finally

@@ -36,7 +36,7 @@ namespace Tests
         /// </summary>
         static List<Section> Show(frmMain main, string handler)
         {
-            App.Invoke(main, handler, null, EventArgs.Empty);
+            App.Click(main, handler);
             return App.Field<IEnumerable>(Viewer(main).Viewer.Report, "Pages").Cast<object>()
                 .SelectMany(page => App.Field<List<Section>>(page, "Sections")).ToList();
         }
@@ -67,9 +67,9 @@ namespace Tests
             Program.TestInfo.Intro = "Answer all.";
             Program.TestInfo.Instructor = "Ada";
 
-            App.Invoke(main, "cmdShowQuestions_Click", null, EventArgs.Empty);
+            App.Click(main, "cmdShowQuestions_Click");
             List<Section> sheet = Show(main, "cmdShowTestQuestions_Click");
-            App.Invoke(main, "cmdShowBuilder_Click", null, EventArgs.Empty);
+            App.Click(main, "cmdShowBuilder_Click");
 
             Assert.Equal(new[] { "1. Sky", "2. Shape", "3. Planet" }, Details(sheet).Select(d => Value(d, "txtQuestionNum") + " " + Value(d, "txtQuestion")));
             Assert.Equal(new[] { false, true, false }, Details(sheet).Select(d => ((Telerik.Reporting.Processing.PictureBox)d.ChildElements["picture"]).Image != null));
@@ -141,7 +141,7 @@ namespace Tests
                 Tuple.Create("cmdPageNext_Click", pages.TotalPages), Tuple.Create("cmdPagePrevious_Click", pages.TotalPages - 1),
                 Tuple.Create("cmdPageFirst_Click", 1), Tuple.Create("cmdPagePrevious_Click", 1) })
             {
-                App.Invoke(viewer, step.Item1, null, EventArgs.Empty);
+                App.Click(viewer, step.Item1);
                 Assert.Equal(step.Item2, pages.CurrentPage);
             }
 
@@ -172,7 +172,7 @@ namespace Tests
             BelraVio.ReportViewer viewer = Viewer(main);
             string file = Path.Combine(Path.GetTempPath(), "ReportTests-" + Guid.NewGuid().ToString("N") + ".pdf");
 
-            Dialogs.Answer(() => App.Invoke(viewer, "cmdPagePDF_Click", null, EventArgs.Empty), Dialogs.Choose(file));
+            Dialogs.Answer(() => App.Click(viewer, "cmdPagePDF_Click"), Dialogs.Choose(file));
 
             string pdf = File.ReadAllText(file, System.Text.Encoding.GetEncoding(28591));
             File.Delete(file);
